@@ -139,19 +139,19 @@ public class MotionController : MonoBehaviour
                 }
                 else if (point.x == centrum.x && point.y > centrum.y)
                 {
-                    angleDelta = 0f;
+                    angleDelta = 90f;
                 }
                 else if (point.x == centrum.x && point.y < centrum.y)
                 {
-                    angleDelta = 180f;
+                    angleDelta = -90f;
                 }
                 else if (point.x > centrum.x && point.y == centrum.y)
                 {
-                    angleDelta = 90f;
+                    angleDelta = 0f;
                 }
                 else if (point.x < centrum.x && point.y == centrum.y)
                 {
-                    angleDelta = -90f;
+                    angleDelta = 180f;
                 }
 
                 // angle is the drag direction in degrees, using the same quadrant scheme as
@@ -286,19 +286,19 @@ public class MotionController : MonoBehaviour
                                 }
                                 else if (point.x == centrum.x && point.y > centrum.y)
                                 {
-                                    angleDelta = 0f;
+                                    angleDelta = 90f;
                                 }
                                 else if (point.x == centrum.x && point.y < centrum.y)
                                 {
-                                    angleDelta = 180f;
+                                    angleDelta = -90f;
                                 }
                                 else if (point.x > centrum.x && point.y == centrum.y)
                                 {
-                                    angleDelta = 90f;
+                                    angleDelta = 0f;
                                 }
                                 else if (point.x < centrum.x && point.y == centrum.y)
                                 {
-                                    angleDelta = -90f;
+                                    angleDelta = 180f;
                                 }
 
                                 if (x > 0 && y > 0)

@@ -76,8 +76,11 @@ public class MotionTests
         AssertHead(0f, 0f, 0f);
     }
 
+    // Along the line from the centre to the cursor nothing turns; across it, 10° a unit, the cursor
+    // straight above the centre too.
     [Theory]
     [InlineData(500f, 400f, 1f, 1f, 0f)]
+    [InlineData(400f, 500f, -1f, 0f, 10f)]
     public void RotateZTurnsOnlyByTheDragAcrossTheLineToTheCursor(float x, float y, float dx, float dy, float turn)
     {
         Scene.Click("RotateZ");
