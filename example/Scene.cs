@@ -57,7 +57,7 @@ public static class Scene
     /// <summary>One frame: Start on each new behaviour, then Update on each; then the frame's input is cleared.</summary>
     public static void Frame()
     {
-        MonoBehaviour[] behaviours = GameObject.scene.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToArray();
+        MonoBehaviour[] behaviours = Behaviours().ToArray();
         foreach (MonoBehaviour behaviour in behaviours.Where(b => started.Add(b)).ToArray())
         {
             Call(behaviour, "Start");
@@ -69,8 +69,10 @@ public static class Scene
         Input.Clear();
     }
 
+    private static IEnumerable<MonoBehaviour> Behaviours() => GameObject.scene.SelectMany(o => o.GetComponents<MonoBehaviour>());
+
     private static void Call(MonoBehaviour behaviour, string message) =>
-        behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(behaviour, null);
+        behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(behaviour, null);
 
     /// <summary>
     /// A click on a toggle flips it; any other name is a button whose OnClick calls the public
@@ -85,10 +87,10 @@ public static class Scene
         }
         else
         {
-            MonoBehaviour behaviour = GameObject.scene.SelectMany(o => o.GetComponents<MonoBehaviour>())
-                .FirstOrDefault(b => b.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly, Type.EmptyTypes) != null);
-            if (behaviour == null) return false;
-            behaviour.GetType().GetMethod(name, Type.EmptyTypes).Invoke(behaviour, null);
+            var button = Behaviours().Select(b => (behaviour: b, handler: b.GetType().GetMethod(name,
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly, Type.EmptyTypes))).FirstOrDefault(b => b.handler != null);
+            if (button.handler == null) return false;
+            button.handler.Invoke(button.behaviour, null);
         }
         Frame();
         return true;
