@@ -58,9 +58,9 @@ public static class Scene
     public static void Frame()
     {
         MonoBehaviour[] behaviours = Behaviours().ToArray();
-        foreach (MonoBehaviour behaviour in behaviours.Where(b => started.Add(b)).ToArray())
+        foreach (MonoBehaviour behaviour in behaviours)
         {
-            Call(behaviour, "Start");
+            if (started.Add(behaviour)) Call(behaviour, "Start");
         }
         foreach (MonoBehaviour behaviour in behaviours)
         {
