@@ -115,11 +115,12 @@ public class MotionController : MonoBehaviour
             else if (mode == "RotateZ")
             {
                 Vector3 point = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, Camera.main.nearClipPlane));
-                Vector3 centrum = Camera.main.ScreenToWorldPoint(new Vector3(transform.position.x, transform.position.y, transform.position.z));
+                Vector3 centrum = Camera.main.WorldToScreenPoint(transform.position);
+                centrum = Camera.main.ScreenToWorldPoint(new Vector3(centrum.x, centrum.y, Camera.main.nearClipPlane)) * 1000f;
                 point.x = point.x * 1000f;
                 point.y = point.y * 1000f;
-                // angleDelta is the direction in degrees from the object's centre to the cursor,
-                // comparing only x and y, with the cursor x and y multiplied by 1000 first.
+                // angleDelta is the direction in degrees from the object's centre to the cursor, both
+                // taken to the camera's near clip plane, comparing only x and y, each multiplied by 1000.
                 if (point.x > centrum.x && point.y > centrum.y)
                 {
                     angleDelta = Mathf.Atan((point.y - centrum.y) / (point.x - centrum.x)) / Mathf.PI * 180f;
@@ -264,7 +265,8 @@ public class MotionController : MonoBehaviour
                                 // simulates the mouse from touches; the centre and angle math
                                 // match the mouse branch.
                                 Vector3 point = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, Camera.main.nearClipPlane));
-                                Vector3 centrum = Camera.main.ScreenToWorldPoint(new Vector3(transform.position.x, transform.position.y, transform.position.z));
+                                Vector3 centrum = Camera.main.WorldToScreenPoint(transform.position);
+                                centrum = Camera.main.ScreenToWorldPoint(new Vector3(centrum.x, centrum.y, Camera.main.nearClipPlane)) * 1000f;
                                 point.x = point.x * 1000f;
                                 point.y = point.y * 1000f;
                                 if (point.x > centrum.x && point.y > centrum.y)

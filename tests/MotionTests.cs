@@ -88,6 +88,20 @@ public class MotionTests
         AssertHead(0f, 0f, 0f, 0f, 0f, turn);
     }
 
+    // The head moved 2.5 right stands at x 529.9 on the screen, so the cursor at (500, 300) is on its
+    // left, where dragging up turns the head the other way: 10° by mouse, then 2° by finger.
+    [Fact]
+    public void RotateZTurnsAboutTheHeadWhereverItStands()
+    {
+        Scene.Click("Move");
+        Scene.Key(1f, 0f);
+        Scene.Click("RotateZ");
+        Scene.Mouse(0f, 1f, 500f, 300f);
+        AssertHead(2.5f, 0f, 0f, 0f, 0f, -10f);
+        Scene.Fingers(Scene.Finger(500f, 300f, 0f, 1f));
+        AssertHead(2.5f, 0f, 0f, 0f, 0f, -12f);
+    }
+
     // A swipe's delta (3, 2) moves 10 times that in Move; Zoom takes only its vertical 2, times -7.5.
     [Theory]
     [InlineData("Move", 3f, 2f, 30f, 20f, 0f, 0f, 0f, 0f)]

@@ -122,6 +122,14 @@ namespace UnityEngine
             return transform.position + new Vector3((2 * position.x / width - 1) * halfHeight * width / height,
                 (2 * position.y / height - 1) * halfHeight, position.z);
         }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            float depth = position.z - transform.position.z;
+            float halfHeight = depth * Mathf.Sin(Mathf.PI / 6) / Mathf.Cos(Mathf.PI / 6);
+            return new Vector3(((position.x - transform.position.x) / (halfHeight * width / height) + 1) * width / 2,
+                ((position.y - transform.position.y) / halfHeight + 1) * height / 2, depth);
+        }
     }
 
     /// <summary>Loads the assets shipped in a Resources folder beside the built program.</summary>
