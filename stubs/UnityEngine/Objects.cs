@@ -118,7 +118,7 @@ namespace UnityEngine
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
-            float halfHeight = position.z * Mathf.Sin(Mathf.PI / 6) / Mathf.Cos(Mathf.PI / 6);
+            float halfHeight = HalfHeight(position.z);
             return transform.position + new Vector3((2 * position.x / width - 1) * halfHeight * width / height,
                 (2 * position.y / height - 1) * halfHeight, position.z);
         }
@@ -126,10 +126,13 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             float depth = position.z - transform.position.z;
-            float halfHeight = depth * Mathf.Sin(Mathf.PI / 6) / Mathf.Cos(Mathf.PI / 6);
+            float halfHeight = HalfHeight(depth);
             return new Vector3(((position.x - transform.position.x) / (halfHeight * width / height) + 1) * width / 2,
                 ((position.y - transform.position.y) / halfHeight + 1) * height / 2, depth);
         }
+
+        /// <summary>Half the view's height at that depth from the camera: 30° either side.</summary>
+        private static float HalfHeight(float depth) => depth * Mathf.Sin(Mathf.PI / 6) / Mathf.Cos(Mathf.PI / 6);
     }
 
     /// <summary>Loads the assets shipped in a Resources folder beside the built program.</summary>
