@@ -27,8 +27,8 @@ public class MotionController : MonoBehaviour
         // The menu is looked up every frame; an object named "CanvasMenuMain" holding a
         // MenuButtons component must exist, and mode must match one of the four strings below or
         // no action is taken.
-        MenuButtons adele = GameObject.Find("CanvasMenuMain").GetComponent<MenuButtons>();//nacitani skriptu z jinyho gameobjektu
-        mode = adele.mode;
+        MenuButtons menuButtons = GameObject.Find("CanvasMenuMain").GetComponent<MenuButtons>();//nacitani skriptu z jinyho gameobjektu
+        mode = menuButtons.mode;
         // Keyboard or stick input. Steps are fixed amounts per frame.
         if (Input.anyKey)
         {
