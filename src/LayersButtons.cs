@@ -49,8 +49,8 @@ public class LayersButtons : MonoBehaviour
     {
         // Both materials are loaded on every click, and both paths must match assets under a
         // Resources/Materials folder.
-        Material normal = (Material)Resources.Load("Materials/bone", typeof(Material)) as Material;
-        Material transparent = (Material)Resources.Load("Materials/bone_transparent", typeof(Material)) as Material;
+        Material normal = Resources.Load("Materials/bone", typeof(Material)) as Material;
+        Material transparent = Resources.Load("Materials/bone_transparent", typeof(Material)) as Material;
 
         MeshRenderer bone_part0 = GameObject.Find("Head/Head_Bones/grp9_MeshPart0").GetComponent<MeshRenderer>();
         MeshRenderer bone_part1 = GameObject.Find("Head/Head_Bones/grp9_MeshPart1").GetComponent<MeshRenderer>();
@@ -97,8 +97,8 @@ public class LayersButtons : MonoBehaviour
 
     public void SwitchLayerSkinTransparent()
     {
-        Material normal = (Material)Resources.Load("Materials/skin", typeof(Material)) as Material;
-        Material transparent = (Material)Resources.Load("Materials/skin_transparent", typeof(Material)) as Material;
+        Material normal = Resources.Load("Materials/skin", typeof(Material)) as Material;
+        Material transparent = Resources.Load("Materials/skin_transparent", typeof(Material)) as Material;
 
         MeshRenderer skin_part0 = GameObject.Find("Head/Head_Skin/grp9_MeshPart0").GetComponent<MeshRenderer>();
         MeshRenderer skin_part1 = GameObject.Find("Head/Head_Skin/grp9_MeshPart1").GetComponent<MeshRenderer>();

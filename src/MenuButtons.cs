@@ -138,7 +138,7 @@ public class MenuButtons : MonoBehaviour
         Vector3 newPosition = new Vector3(0.0F, 0.0F, 0.0F);
         Vector3 newRotation = new Vector3(0.0F, 0.0F, 0.0F);
         // Euler angles of zero give the identity rotation.
-        Quaternion newQuaternion = Quaternion.Euler(newRotation * 1.0F);
+        Quaternion newQuaternion = Quaternion.Euler(newRotation);
         rb.position = newPosition;
         rb.rotation = newQuaternion;
     }
