@@ -240,23 +240,20 @@ public class MotionController : MonoBehaviour
                 {
                     case TouchPhase.Moved:
                         {
-                            // The touch delta is stored swapped: x holds the vertical screen
-                            // movement and y the horizontal, so the branches below use (y, x)
-                            // where the mouse code uses (x, y).
-                            float x = touch.deltaPosition.y;
-                            float y = touch.deltaPosition.x;
+                            float x = touch.deltaPosition.x;
+                            float y = touch.deltaPosition.y;
                             float magnitude = 0f;
                             float angleDelta = 0f;
                             float angle = 0f;
                             if (mode == "Move")
                             {
-                                Vector3 movement = new Vector3(y, x, 0.0f);
+                                Vector3 movement = new Vector3(x, y, 0.0f);
                                 transform.Translate(movement * 10f, Space.World);
                             }
 
                             else if (mode == "Rotate")
                             {
-                                Vector3 movement = new Vector3(x, -y, 0.0f);
+                                Vector3 movement = new Vector3(y, -x, 0.0f);
                                 transform.Rotate(movement * 3f, Space.World);
                             }
                             else if (mode == "RotateZ")
@@ -303,73 +300,71 @@ public class MotionController : MonoBehaviour
                                     angleDelta = 180f;
                                 }
 
-                                if (x > 0 && y > 0)
+                                if (y > 0 && x > 0)
                                 {
-                                    // With the swapped names, atan(x / y) is atan(dy / dx), the
-                                    // same drag direction as in the mouse branch.
-                                    angle = Mathf.Atan(x / y) / Mathf.PI * 180;
+                                    angle = Mathf.Atan(y / x) / Mathf.PI * 180;
 
                                 }
-                                else if (x > 0 && y < 0)
+                                else if (y > 0 && x < 0)
                                 {
-                                    angle = 180f + Mathf.Atan(x / y) / Mathf.PI * 180;
+                                    angle = 180f + Mathf.Atan(y / x) / Mathf.PI * 180;
                                 }
-                                else if (x < 0 && y < 0)
+                                else if (y < 0 && x < 0)
                                 {
-                                    angle = -180f + Mathf.Atan(x / y) / Mathf.PI * 180;
+                                    angle = -180f + Mathf.Atan(y / x) / Mathf.PI * 180;
                                 }
-                                else if (x < 0 && y > 0)
+                                else if (y < 0 && x > 0)
                                 {
-                                    angle = Mathf.Atan(x / y) / Mathf.PI * 180;
+                                    angle = Mathf.Atan(y / x) / Mathf.PI * 180;
                                 }
-                                else if (x == 0 && y > 0)
+                                else if (y == 0 && x > 0)
                                 {
                                     angle = 0f;
                                 }
-                                else if (x == 0 && y < 0)
+                                else if (y == 0 && x < 0)
                                 {
                                     angle = 180f;
                                 }
-                                else if (x > 0 && y == 0)
+                                else if (y > 0 && x == 0)
                                 {
                                     angle = 90f;
                                 }
-                                else if (x < 0 && y == 0)
+                                else if (y < 0 && x == 0)
                                 {
                                     angle = -90f;
                                 }
 
-                                magnitude = Mathf.Sqrt(y * y + x * x) * Mathf.Sin((angle - angleDelta) / 180 * Mathf.PI);
+                                magnitude = Mathf.Sqrt(x * x + y * y) * Mathf.Sin((angle - angleDelta) / 180 * Mathf.PI);
                                 Vector3 movement = new Vector3(0, 0, magnitude);
                                 transform.Rotate(movement * 2f, Space.World);
 
                             }
                             else if (mode == "Zoom")
                             {
-                                if (x > 0 && y > 0)
+                                if (y > 0 && x > 0)
                                 {
-                                    angle = Mathf.Atan(x / y) / Mathf.PI * 180;
-                                    magnitude = Mathf.Sqrt(y * y * Mathf.Cos(angle / 180 * Mathf.PI) + x * x * Mathf.Sin(angle / 180 * Mathf.PI));
+                                    angle = Mathf.Atan(y / x) / Mathf.PI * 180;
+                                    magnitude = Mathf.Sqrt(x * x * Mathf.Cos(angle / 180 * Mathf.PI) + y * y * Mathf.Sin(angle / 180 * Mathf.PI));
                                 }
-                                else if (x < 0 && y < 0)
+                                else if (y < 0 && x < 0)
                                 {
-                                    angle = Mathf.Atan(x / y) / Mathf.PI * 180;
-                                    magnitude = -Mathf.Sqrt(y * y * Mathf.Cos(angle / 180 * Mathf.PI) + x * x * Mathf.Sin(angle / 180 * Mathf.PI));
+                                    angle = Mathf.Atan(y / x) / Mathf.PI * 180;
+                                    magnitude = -Mathf.Sqrt(x * x * Mathf.Cos(angle / 180 * Mathf.PI) + y * y * Mathf.Sin(angle / 180 * Mathf.PI));
                                 }
                                 else
                                 {
-                                    if ((x > 0 || x < 0) && y == 0)
-                                    {
-                                        magnitude = x;
-                                    }
-                                    else if ((y > 0 || y < 0) && x == 0)
+                                    if ((y > 0 || y < 0) && x == 0)
                                     {
                                         magnitude = y;
+                                    }
+                                    else if ((x > 0 || x < 0) && y == 0)
+                                    {
+                                        magnitude = x;
                                     }
                                 }
                                 // The step uses only the vertical swipe: swiping up moves the
                                 // object toward -Z.
-                                Vector3 movement = new Vector3(0, 0, -x);
+                                Vector3 movement = new Vector3(0, 0, -y);
                                 transform.Translate(movement * 7.5f, Space.World);
                             }
                             break;
